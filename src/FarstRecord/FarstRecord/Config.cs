@@ -103,7 +103,7 @@ namespace FastRecord
 
         private static string getPath()
         {
-            string s = string.Format("{0}\\{1}", FilePath, getFileName());
+            string s = Path.Combine(FilePath, getFileName());
             return s;
         }
 

@@ -8,7 +8,7 @@ namespace FastRecord
 {
     public static class XmlConfig
     {
-        private static string XmlPath = string.Format("{0}\\FR.xml", Directory.GetCurrentDirectory());
+        private static string XmlPath = Path.Combine(Directory.GetCurrentDirectory(), "FR.xml");
         public static List<string> getNoteBook()
         {
             List<string> su = new List<string>();
