@@ -19,6 +19,9 @@ namespace FastRecord.Tests
             Assert.Equal("FastRecord-3.txt", Config.getFileName());
             Config.FRFileName = FRFileNames.n;
             Assert.Equal("3.txt", Config.getFileName());
+            File.WriteAllText(Path.Combine(dir, "3.txt"), "3");
+            File.Delete(Path.Combine(dir, "a.txt"));
+            Assert.Equal("3(2).txt", Config.getFileName());
             Config.FRFileName = FRFileNames.year_month_day_n;
             Assert.Equal(DateTime.Now.ToString("yyyy-MM-dd") + "-3.txt", Config.getFileName());
             Config.FRFileName = FRFileNames.year_month_day_time;

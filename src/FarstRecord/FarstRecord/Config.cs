@@ -85,13 +85,16 @@ namespace FastRecord
                     break;
 
             }
+            string name = Path.GetFileNameWithoutExtension(s);
+            for (int i = 2; File.Exists(Path.Combine(FilePath, s)); i++)
+                s = string.Format("{0}({1}).txt", name, i);
             return s;
         }
 
         private static string getFirstFewWords()
         {
             string text = Clipboard.GetText();
-            return text.Substring(0, Math.Min(7, text.Length)).Trim();
+            return string.Join(" ", text.Substring(0, Math.Min(7, text.Length)).Split(Path.GetInvalidFileNameChars())).Trim();
         }
 
         private static int getFileNum()
