@@ -99,15 +99,12 @@ namespace FastRecord
 
         private static int getFileNum()
         {
-            int num = 0;
-            num = Directory.GetFiles(FilePath, "*.txt").Length;
-            return num;
+            return Directory.GetFiles(FilePath, "*.txt").Length;
         }
 
         private static string getPath()
         {
-            string s = Path.Combine(FilePath, getFileName());
-            return s;
+            return Path.Combine(FilePath, getFileName());
         }
 
         /// <summary>

@@ -97,11 +97,7 @@ namespace FastRecord
 
         public static int getNoteBookNum()
         {
-            var ele = XElement.Load(XmlPath);
-            int num = 0;
-            num = ele.Elements().Count();
-
-            return num;
+            return XElement.Load(XmlPath).Elements().Count();
         }
     }
 }
