@@ -128,22 +128,22 @@ namespace FastRecord
 
         private static void AddtoOldFile()
         {
-            string addstring = Path.Combine(FilePath, AddFileName);
+            string addFilePath = Path.Combine(FilePath, AddFileName);
             StreamWriter writer;
             switch (LineFeedState)
             {
                 case LineFeed.NoLineFeed:
-                    writer = File.AppendText(addstring);
+                    writer = File.AppendText(addFilePath);
                     writer.WriteLine(Clipboard.GetText());
                     writer.Close();
                     break;
                 case LineFeed.LineFeed:
-                    writer = File.AppendText(addstring);
+                    writer = File.AppendText(addFilePath);
                     writer.WriteLine("\n" + Clipboard.GetText());
                     writer.Close();
                     break;
                 case LineFeed.DoubleLineFeed:
-                    writer = File.AppendText(addstring);
+                    writer = File.AppendText(addFilePath);
                     writer.WriteLine("\n\n" + Clipboard.GetText());
                     writer.Close();
                     break;

@@ -11,7 +11,7 @@ namespace FastRecord
         private static string XmlPath = Path.Combine(Directory.GetCurrentDirectory(), "FR.xml");
         public static List<string> getNoteBook()
         {
-            List<string> su = new List<string>();
+            List<string> noteBooks = new List<string>();
 
             if (File.Exists(XmlPath))
             {
@@ -20,15 +20,15 @@ namespace FastRecord
                 foreach (var item in items)
                 {
                     string noteBook = item.Element("NoteBookName").Value;
-                    su.Add(noteBook);
+                    noteBooks.Add(noteBook);
                 }
             }
             else
             {
                 XmlConfig.CreatXml();
-                su = getNoteBook();
+                noteBooks = getNoteBook();
             }
-            return su;
+            return noteBooks;
         }
 
         /// <summary>
